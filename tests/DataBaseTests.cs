@@ -41,6 +41,11 @@ public class DataBaseTests
         Assert.Equal(2, DataBase.get_AnimalKilled(0));
         Assert.Equal(3, DataBase.get_TotalAnimalKilled);
         Assert.Equal(120, DataBase.get_TotalMeatCollected);
+
+        // The last animal (index 11) counts in both totals.
+        DataBase.set_AnimalKilled(11);
+        Assert.Equal(4, DataBase.get_TotalAnimalKilled);
+        Assert.Equal(420, DataBase.get_TotalMeatCollected);
     }
 
     [Fact]

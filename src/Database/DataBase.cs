@@ -126,8 +126,8 @@ namespace Database {
 			{
 				int _totalAnimalKilled = 0;
 
-				// Counts indices 0 to 8 only.
-				for (int i = 0; i < 9; i++)
+				// Counts all twelve animal indices, 0 to 11.
+				for (int i = 0; i < 12; i++)
 				{
 					_totalAnimalKilled += get_AnimalKilled(i);
 				}
