@@ -195,7 +195,7 @@ public class AnimationController : MonoBehaviour {
                 break;
 
             case 7: // Dead 
-                DeadAnimation();
+                DeathAnimation();
                 break;
 
 
