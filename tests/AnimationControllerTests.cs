@@ -70,9 +70,10 @@ public class AnimationControllerTests
         Assert.Contains("Play hit", Frame("stand hit"));
         Assert.False(FPSController.isHit);
         string dead = Frame("stand dead bite hit");
-        Assert.Contains("Play death", dead);
-        Assert.DoesNotContain("bite", dead.Substring(dead.IndexOf('\n')));
-        Assert.DoesNotContain("hit", dead.Substring(dead.IndexOf('\n')));
+        string played = dead.Substring(dead.IndexOf('\n'));
+        Assert.Contains("Play death", played);
+        Assert.DoesNotContain("bite", played);
+        Assert.DoesNotContain("hit", played);
     }
 
     [Fact]
