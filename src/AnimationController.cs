@@ -195,7 +195,7 @@ public class AnimationController : MonoBehaviour {
                 break;
 
             case 7: // Dead 
-                DeathAnimation();
+                DeadAnimation();
                 break;
 
 
@@ -274,7 +274,7 @@ public class AnimationController : MonoBehaviour {
 
     void DeadAnimation()
     {
-        int id = 0;
+        int id = 11; // death
         Animation_Controller.Play(Animation_Names[id]);
     }
 
