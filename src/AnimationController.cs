@@ -247,7 +247,7 @@ public class AnimationController : MonoBehaviour {
         int id = Random.Range(3, 6);
         // Stops the idle clip so it does not blend under the bite.
         Animation_Controller.Stop(Animation_Names[0]);
-        Animation_Controller.CrossFade(Animation_Names[(int)id]);
+        Animation_Controller.CrossFade(Animation_Names[id]);
     }
 
 
@@ -255,7 +255,7 @@ public class AnimationController : MonoBehaviour {
     {
         int id = 6;
         // Fades over half a second.
-        Animation_Controller.CrossFade(Animation_Names[(int)id],.5f);
+        Animation_Controller.CrossFade(Animation_Names[id],.5f);
     }
 
 
@@ -267,7 +267,6 @@ public class AnimationController : MonoBehaviour {
 
     void DeathAnimation()
     {
-        int id = 0;
         Animation_Controller.Play(Animation_Names[11]);
     }
 
