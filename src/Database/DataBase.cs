@@ -8,8 +8,8 @@ namespace Database {
 	public static class DataBase {
 
 		/// <summary>
-		/// Meat per kill. get_TotalMeatCollected repeats these numbers by kill index in this
-		/// declaration order, so a change here must be mirrored there.
+		/// Meat per kill. get_TotalMeatCollected reads these values by kill index in this
+		/// declaration order.
 		/// </summary>
 		public enum AnimalMeatValue
 		{
@@ -145,18 +145,18 @@ namespace Database {
 				int _totalMeatCollected = 0;
 
 				// Example: 2 kills at index 0 and 1 at index 1 give 2 * 20 + 80 = 120.
-				_totalMeatCollected += get_AnimalKilled(0) * 20;
-				_totalMeatCollected += get_AnimalKilled(1) * 80;
-				_totalMeatCollected += get_AnimalKilled(2) * 120;
-				_totalMeatCollected += get_AnimalKilled(3) * 130;
-				_totalMeatCollected += get_AnimalKilled(4) * 150;
-				_totalMeatCollected += get_AnimalKilled(5) * 175;
-				_totalMeatCollected += get_AnimalKilled(6) * 200;
-				_totalMeatCollected += get_AnimalKilled(7) * 250;
-				_totalMeatCollected += get_AnimalKilled(8) * 360;
-				_totalMeatCollected += get_AnimalKilled(9) * 320;
-				_totalMeatCollected += get_AnimalKilled(10) * 400;
-				_totalMeatCollected += get_AnimalKilled(11) * 300;
+				_totalMeatCollected += get_AnimalKilled(0) * (int)AnimalMeatValue.Rabbit;
+				_totalMeatCollected += get_AnimalKilled(1) * (int)AnimalMeatValue.Goat;
+				_totalMeatCollected += get_AnimalKilled(2) * (int)AnimalMeatValue.Zebra;
+				_totalMeatCollected += get_AnimalKilled(3) * (int)AnimalMeatValue.Stage;
+				_totalMeatCollected += get_AnimalKilled(4) * (int)AnimalMeatValue.Fox;
+				_totalMeatCollected += get_AnimalKilled(5) * (int)AnimalMeatValue.Wolf;
+				_totalMeatCollected += get_AnimalKilled(6) * (int)AnimalMeatValue.Boar;
+				_totalMeatCollected += get_AnimalKilled(7) * (int)AnimalMeatValue.Bear;
+				_totalMeatCollected += get_AnimalKilled(8) * (int)AnimalMeatValue.Elephant;
+				_totalMeatCollected += get_AnimalKilled(9) * (int)AnimalMeatValue.Crocodile;
+				_totalMeatCollected += get_AnimalKilled(10) * (int)AnimalMeatValue.Rhinoceros;
+				_totalMeatCollected += get_AnimalKilled(11) * (int)AnimalMeatValue.Lion;
 
 				return _totalMeatCollected;
 			}
